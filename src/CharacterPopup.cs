@@ -33,10 +33,8 @@ public class CharacterPopup : MonoBehaviour
 	{
 		// The group starts 1200 units left of its placed position; CharacterLine slides it back
 		// in.
-		float x = group.position.x - 1200;
 		Vector3 position = group.position;
-		float num;
-		position.x = num = x;
+		position.x -= 1200;
 		group.position = position;
 		// The balloon stays hidden at zero scale until a line is shown.
 		balloon.localScale = Vector3.zero;
