@@ -52,22 +52,22 @@ public class DrawLine : MonoBehaviour
 			lineTex.SetPixel(0, 0, Color.white);
 			lineTex.Apply();
 		}
-		Color color2 = GUI.color;
+		Color savedColor = GUI.color;
 		GUI.color = color;
 		// Angle is unsigned, so it is negated when pointA lies below pointB in GUI coordinates.
-		float num = Vector3.Angle(pointB - pointA, Vector2.right);
+		float angle = Vector3.Angle(pointB - pointA, Vector2.right);
 		if (!(pointA.y <= pointB.y))
 		{
-			num = - num;
+			angle = - angle;
 		}
 		// Stretches the one-pixel texture to the line length and width; the half-pixel pivot
 		// offset centres the thickness.
 		GUIUtility.ScaleAroundPivot(new Vector2((pointB - pointA).magnitude, width), new Vector2(pointA.x, pointA.y + 0.5f));
-		GUIUtility.RotateAroundPivot(num, pointA);
+		GUIUtility.RotateAroundPivot(angle, pointA);
 		GUI.DrawTexture(new Rect(pointA.x, pointA.y, 1f, 1f), lineTex);
 		// Restore the matrix and color so later GUI drawing is unaffected.
 		GUI.matrix = matrix;
-		GUI.color = color2;
+		GUI.color = savedColor;
 	}
 	
 	public virtual void Main()
