@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -36,7 +35,7 @@ public class FramesPerSecond : MonoBehaviour
 		// Refresh the text once per updateInterval, then reset the averaging window.
 		if (!(timeleft > 0f))
 		{
-			textMesh.text = RuntimeServices.op_Addition("FPS: ", (accum / (float)frames).ToString("f2"));
+			textMesh.text = "FPS: " + (accum / frames).ToString("f2");
 			timeleft = updateInterval;
 			accum = 0f;
 			frames = 0;
